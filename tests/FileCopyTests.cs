@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -41,6 +43,16 @@ namespace UberCopy.Tests
             timer.Start();
             Assert.Equal(msg, msbFileCopy.FileCopy(src, dst, false));
             Assert.Equal(dstText, File.ReadAllText(dst));
+        }
+
+        [Fact]
+        public void PlaysClipToItsEnd()
+        {
+            File.Delete("sound.raw");
+            WavPlayer.WavPlayS(File.OpenRead("clip.wav"));
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Assert.Equal(File.ReadAllBytes("clip.wav").Skip(44), File.ReadAllBytes("sound.raw"));
         }
     }
 }
