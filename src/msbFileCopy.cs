@@ -18,6 +18,8 @@ namespace UberCopy
 
             if (!File.Exists(src))
             { msg = "File not found"; return msg; }
+            if (Path.GetFullPath(src) == Path.GetFullPath(dst))
+            { msg = "Source and destination are the same file"; return msg; }
             if (File.Exists(dst) && ovr)
             { File.Delete(dst); }
             if (File.Exists(dst) && !ovr)
@@ -26,14 +28,14 @@ namespace UberCopy
             // copy.
             if (ow == DialogResult.No)
             { msg = "Overwrite cancelled"; return msg; }
-            // ReadWrite sharing lets the copy open a source that another process still has open
-            // for writing.
-            fIn = new FileStream(src, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-            fOut = new FileStream(dst, FileMode.Create);
             byte[] bt = new byte[512];
             int bytesRead;
             try 
             {
+                // ReadWrite sharing lets the copy open a source that another process still has open
+                // for writing.
+                fIn = new FileStream(src, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                fOut = new FileStream(dst, FileMode.Create);
                 while ((bytesRead = fIn.Read(bt, 0, bt.Length)) > 0)
                 {
                     fOut.Write(bt, 0, bytesRead); 
@@ -44,8 +46,8 @@ namespace UberCopy
             }
             catch (Exception exc) 
             { 
-                fOut.Close(); 
-                fIn.Close(); 
+                fOut?.Close(); 
+                fIn?.Close(); 
                 msg = exc.Message.ToString(); 
                 return msg; 
             }

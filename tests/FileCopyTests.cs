@@ -26,6 +26,9 @@ namespace UberCopy.Tests
             File.WriteAllText(dst, "old old");
             Assert.Equal("", msbFileCopy.FileCopy(src, dst, true));
             Assert.Equal("new", File.ReadAllText(dst));
+            Assert.NotEqual("", msbFileCopy.FileCopy(src, src, true));
+            Assert.Equal("new", File.ReadAllText(src));
+            Assert.NotEqual("", msbFileCopy.FileCopy(src, dst + ".none/x", false));
         }
 
         [Theory]
