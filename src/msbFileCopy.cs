@@ -48,7 +48,7 @@ namespace UberCopy
             { 
                 fOut?.Close(); 
                 fIn?.Close(); 
-                msg = exc.Message.ToString(); 
+                msg = exc.Message; 
                 return msg; 
             }
             fOut.Close();
